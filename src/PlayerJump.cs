@@ -1,0 +1,38 @@
+using System;
+
+[Serializable]
+public class PlayerJump : UnityEngine.MonoBehaviour
+{
+	public bool onGround;
+	public float playerJump;
+	public PlayerJump () {}
+	public virtual void Update ()
+	{
+		var jump = true;
+		// Jumping needs a fresh press this frame and contact with a floor-tagged surface; holding
+		// space does nothing.
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space) && onGround == jump)
+		{
+			print("jump pressed");
+			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(0, 1, 0) * playerJump);
+		}
+	}
+	public virtual void OnCollisionEnter (UnityEngine.Collision theCollision)
+	{
+		if (theCollision.transform.tag == "floor")
+			onGround = true;
+		// Landing on a bounce-tagged surface pushes up with twice the jump force, e.g. jump 200
+		// gives 400.
+		if (theCollision.transform.tag == "bounce")
+			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(0, 1, 0) * (playerJump * 2));
+	}
+	/// <summary>
+	/// Leaving any floor clears the flag even if another floor is still touching.
+	/// </summary>
+	public virtual void OnCollisionExit (UnityEngine.Collision theCollision)
+	{
+		if (theCollision.transform.tag == "floor")
+			onGround = false;
+	}
+	public virtual void Main () { }
+}

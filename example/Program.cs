@@ -28,7 +28,7 @@ for (var frame = 1; (line = Console.ReadLine()) != null; frame++)
 	foreach (var word in line.Split(' ', StringSplitOptions.RemoveEmptyEntries))
 	{
 		var hit = new Collision { transform = new GameObject { tag = word == "leave" ? "floor" : word }.transform };
-		if (Enum.TryParse(word, out KeyCode key) && Enum.IsDefined(key))
+		if (Enum.TryParse(word, out KeyCode key))
 			held.Add(key);
 		else if (word == "prize")
 			score.OnTriggerEnter(hit.transform.gameObject.AddComponent<Collider>());

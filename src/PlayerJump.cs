@@ -5,6 +5,7 @@ public class PlayerJump : UnityEngine.MonoBehaviour
 {
 	public bool onGround;
 	public float playerJump;
+	int floors;
 	public PlayerJump () {}
 	public virtual void Update ()
 	{
@@ -20,19 +21,19 @@ public class PlayerJump : UnityEngine.MonoBehaviour
 	public virtual void OnCollisionEnter (UnityEngine.Collision theCollision)
 	{
 		if (theCollision.transform.tag == "floor")
-			onGround = true;
+			onGround = ++floors > 0;
 		// Landing on a bounce-tagged surface pushes up with twice the jump force, e.g. jump 200
 		// gives 400.
 		if (theCollision.transform.tag == "bounce")
 			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(0, 1, 0) * (playerJump * 2));
 	}
 	/// <summary>
-	/// Leaving any floor clears the flag even if another floor is still touching.
+	/// Leaving a floor clears the flag only once no other floor is touching.
 	/// </summary>
 	public virtual void OnCollisionExit (UnityEngine.Collision theCollision)
 	{
 		if (theCollision.transform.tag == "floor")
-			onGround = false;
+			onGround = --floors > 0;
 	}
 	public virtual void Main () { }
 }

@@ -1,5 +1,5 @@
-// A plain stand-in for the Unity engine, which can't be had here: only the members that the scripts
-// call and the few that the host needs. No scenes, no physics engine, no rendering: it keeps what it is told.
+// A plain stand-in for the Unity engine: only the members that the scripts
+// call and the few that the host needs. No scenes, no physics engine, no rendering.
 using System;
 using System.Collections.Generic;
 

@@ -92,7 +92,10 @@ public class ScriptTests
 		}
 		Check(0, true);
 		jump.OnCollisionEnter(Hit("floor"));
+		jump.OnCollisionEnter(Hit("floor"));
 		Check(0, false);
+		Check(200, true);
+		jump.OnCollisionExit(Hit("floor"));
 		Check(200, true);
 		jump.OnCollisionExit(Hit("floor"));
 		Check(0, true);

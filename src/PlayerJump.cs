@@ -9,10 +9,9 @@ public class PlayerJump : UnityEngine.MonoBehaviour
 	public PlayerJump () {}
 	public virtual void Update ()
 	{
-		var jump = true;
 		// Jumping needs a fresh press this frame and contact with a floor-tagged surface; holding
 		// space does nothing.
-		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space) && onGround == jump)
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space) && onGround)
 		{
 			print("jump pressed");
 			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(0, 1, 0) * playerJump);

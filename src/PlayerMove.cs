@@ -12,13 +12,13 @@ public class PlayerMove : UnityEngine.MonoBehaviour
 	public virtual void Update ()
 	{
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.UpArrow))
-			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(0, 0, 1) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(0, 0, 1) * playerSpeed);
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.DownArrow))
-			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(0, 0, -1) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(0, 0, -1) * playerSpeed);
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftArrow))
-			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(-1, 0, 0) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(-1, 0, 0) * playerSpeed);
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightArrow))
-			((UnityEngine.Rigidbody)this.gameObject.GetComponent(typeof(UnityEngine.Rigidbody))).AddForce(new UnityEngine.Vector3(1, 0, 0) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(1, 0, 0) * playerSpeed);
 	}
 	public virtual void Main () { }
 }

@@ -14,13 +14,12 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		readonly List<Component> components = new();
+		internal readonly List<Component> components = new();
 		public string tag;
 		public bool activeSelf = true;
 		public Transform transform;
 		public GameObject () => transform = AddComponent<Transform>();
 		public void SetActive (bool value) => activeSelf = value;
-		public Component GetComponent (Type type) => components.Find(type.IsInstanceOfType);
 		public T AddComponent<T> () where T : Component, new()
 		{
 			var component = new T { gameObject = this };
@@ -34,6 +33,7 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
 		public string tag => gameObject.tag;
+		public T GetComponent<T> () where T : Component => gameObject.components.Find(component => component is T) as T;
 	}
 
 	public class MonoBehaviour : Component

@@ -14,7 +14,7 @@ public class PlayerJump : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space) && onGround)
 		{
 			print("jump pressed");
-			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(0, 1, 0) * playerJump);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.up * playerJump);
 		}
 	}
 	public virtual void OnCollisionEnter (UnityEngine.Collision theCollision)
@@ -24,7 +24,7 @@ public class PlayerJump : UnityEngine.MonoBehaviour
 		// Landing on a bounce-tagged surface pushes up with twice the jump force, e.g. jump 200
 		// gives 400.
 		if (theCollision.transform.tag == "bounce")
-			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(0, 1, 0) * (playerJump * 2));
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.up * (playerJump * 2));
 	}
 	/// <summary>
 	/// Leaving a floor clears the flag only once no other floor is touching.

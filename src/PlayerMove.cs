@@ -12,13 +12,13 @@ public class PlayerMove : UnityEngine.MonoBehaviour
 	public virtual void Update ()
 	{
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.UpArrow))
-			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(0, 0, 1) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.forward * playerSpeed);
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.DownArrow))
-			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(0, 0, -1) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.back * playerSpeed);
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftArrow))
-			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(-1, 0, 0) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.left * playerSpeed);
 		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightArrow))
-			GetComponent<UnityEngine.Rigidbody>().AddForce(new UnityEngine.Vector3(1, 0, 0) * playerSpeed);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.right * playerSpeed);
 	}
 	public virtual void Main () { }
 }
